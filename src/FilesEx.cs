@@ -52,7 +52,7 @@ namespace FilesEx
 			string[] dir_arr = new String[dirs.Length];
 
 			for(int i =0; i<dirs.Length;i++){
-					dir_arr[i] = dirs[i].Name.ToString();
+					dir_arr[i] = dirs[i].Name;
 			}
 			return dir_arr;
 		}
@@ -64,7 +64,7 @@ namespace FilesEx
 			string[] file_arr = new String[files.Length];
 
 			for(int i =0; i<files.Length;i++){
-					file_arr[i] = files[i].Name.ToString();
+					file_arr[i] = files[i].Name;
 			}
 			return file_arr;
 		 }
